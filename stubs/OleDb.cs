@@ -1,0 +1,105 @@
+// Stand-in for the System.Data.OleDb classes that NorleRio's SqlStmt calls. Mono leaves OleDb
+// unimplemented, so each call is handed on to MariaDB through the MySqlConnector package in place
+// of SQL Server.
+using System.Text.RegularExpressions;
+using MySqlConnector;
+
+namespace System.Data.OleDb
+{
+    public class OleDbConnection : IDisposable
+    {
+        internal MySqlConnection connection;
+
+        public OleDbConnection(string connectionString)
+        {
+            // MySqlConnector takes the same keys, less the OLE DB provider.
+            connection = new MySqlConnection(Regex.Replace(connectionString, @"Provider=[^;]*;?", "", RegexOptions.IgnoreCase));
+        }
+
+        public ConnectionState State
+        {
+            get { return connection.State; }
+        }
+
+        public void Open()
+        {
+            connection.Open();
+        }
+
+        public void Close()
+        {
+            connection.Close();
+        }
+
+        public void Dispose()
+        {
+            connection.Dispose();
+        }
+    }
+
+    public class OleDbCommand : IDisposable
+    {
+        private MySqlCommand command;
+
+        public OleDbCommand(string commandText, OleDbConnection connection)
+        {
+            command = new MySqlCommand(commandText, connection.connection);
+        }
+
+        public string CommandText
+        {
+            get { return command.CommandText; }
+            set { command.CommandText = value; }
+        }
+
+        public MySqlParameterCollection Parameters
+        {
+            get { return command.Parameters; }
+        }
+
+        public OleDbDataReader ExecuteReader()
+        {
+            return new OleDbDataReader(command.ExecuteReader());
+        }
+
+        public int ExecuteNonQuery()
+        {
+            return command.ExecuteNonQuery();
+        }
+
+        public void Dispose()
+        {
+            command.Dispose();
+        }
+    }
+
+    public class OleDbDataReader
+    {
+        private MySqlDataReader reader;
+
+        internal OleDbDataReader(MySqlDataReader reader)
+        {
+            this.reader = reader;
+        }
+
+        public object this[string name]
+        {
+            get { return reader[name]; }
+        }
+
+        public bool IsClosed
+        {
+            get { return reader.IsClosed; }
+        }
+
+        public bool Read()
+        {
+            return reader.Read();
+        }
+
+        public void Close()
+        {
+            reader.Close();
+        }
+    }
+}
