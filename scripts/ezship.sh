@@ -33,7 +33,8 @@ export MONO_IOMAP=all
 case "$1" in
   test)
     dotnet build tests/EzShip.Tests -v q -nologo -o /opt/ezship-tests
-    cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* /opt/ezship-tests/
+    packages=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")
+    cp "$packages"/xunit.runner.console/2.9.3/tools/net472/* /opt/ezship-tests/
     xvfb-run -a mono /opt/ezship-tests/xunit.console.exe /opt/ezship-tests/EzShip.Tests.dll -noshadow -parallel none
     ;;
   start)
