@@ -26,7 +26,7 @@ done
 
 service cups start >/dev/null
 for i in $(seq 30); do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
-lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
+lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
 
 export MONO_IOMAP=all

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -20,23 +22,27 @@ namespace EzShip.Tests {
 
     public static void Exec(string sql, params object[] nameValues) {
       SqlStmt ss = new SqlStmt("mainconn");
-      ss.DoSql(sql, new System.Collections.ArrayList(nameValues));
+      ss.DoSql(sql, new ArrayList(nameValues));
       ss.Close();
     }
 
     public static void AddShipment(string bol, string name, bool pickup, string email) {
       Exec("INSERT INTO shipment (bol_no, ship_date, st_name, st_addr_1, st_city, pick_flag, dg_flag, pick_email) "
-        + "VALUES (@bol, NOW(), @name, '1 Dock Rd', 'Springfield', @pick, 0, @email)",
-        "@bol", bol, "@name", name, "@pick", pickup, "@email", email);
+        + "VALUES (@bol, @date, @name, @addr, @city, @pick, @dg, @email)", "@bol", bol, "@date", DateTime.Now,
+        "@name", name, "@addr", "1 Dock Rd", "@city", "Springfield", "@pick", pickup, "@dg", false, "@email", email);
     }
 
-    public static int Count(string sql, string bol) {
+    /// <summary>
+    /// The column r of each row.
+    /// </summary>
+    public static string[] Rows(string sql, params object[] nameValues) {
       SqlStmt ss = new SqlStmt("mainconn");
-      ss.Add("@bol", bol);
-      ss.DoSQL(sql);
-      int n = ss.ifetch("n");
+      ss.DoSql(sql, new ArrayList(nameValues));
+      List<string> rows = new List<string>();
+      while (ss.dbSkip())
+        rows.Add(ss.fetch("r"));
       ss.Close();
-      return n;
+      return rows.ToArray();
     }
   }
 
@@ -50,11 +56,11 @@ namespace EzShip.Tests {
     }
 
     /// <summary>
-    /// Pumps the message loop until the condition holds, for at most ten seconds.
+    /// Pumps the message loop until the condition holds, for at most twenty seconds.
     /// </summary>
     public static bool Wait(Func<bool> condition) {
       Stopwatch watch = Stopwatch.StartNew();
-      while (!condition() && watch.ElapsedMilliseconds < 10000) {
+      while (!condition() && watch.ElapsedMilliseconds < 20000) {
         Application.DoEvents();
         Thread.Sleep(20);
       }

@@ -52,9 +52,9 @@ namespace EzShip.Tests {
           p.AcceptButton.PerformClick();
         });
         Assert.Equal("dock@pick.test", email);
-        Assert.Equal(1, Db.Count("SELECT COUNT(*) AS n FROM commands WHERE command = 'P' AND bol_no = @bol AND claims_associate = 'Pat' "
-          + "AND phone = '555-0100' AND email LIKE 'dock_pick.test' AND liftgate = 1 AND heated = 0 AND notes1 = 'Dock 4' "
-          + "AND TIME(early) = '09:30:00' AND DATE(reqdate) = CURDATE() + INTERVAL 1 DAY", "5000301"));
+        Assert.Equal(new[] { "P|5000301|Pat|555-0100|dock@pick.test|0|1|Dock 4|09:30:00|" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") },
+          Db.Rows("SELECT CONCAT_WS('|', command, bol_no, claims_associate, phone, email, heated, liftgate, notes1, TIME(early), "
+          + "DATE(reqdate)) AS r FROM commands"));
 
         string contact = null, early = null;
         Ui.Modal(() => Ui.Tool(h, "toolStripButton1").PerformClick(), f => f is frmPickup, f => {
@@ -64,7 +64,7 @@ namespace EzShip.Tests {
           p.CancelButton.PerformClick();
         });
         Assert.Equal("Pat 09:30", contact + " " + early);
-        Assert.Equal(1, Db.Count("SELECT COUNT(*) AS n FROM commands WHERE bol_no = @bol", "5000301"));
+        Assert.Single(Db.Rows("SELECT bol_no AS r FROM commands"));
         h.Close();
       }
     }
@@ -74,11 +74,19 @@ namespace EzShip.Tests {
       return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
     }
 
+    static string Run(string program, string arguments) {
+      Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+      string output = p.StandardOutput.ReadToEnd();
+      p.WaitForExit();
+      return output;
+    }
+
     [Fact]
     public void RePrintPrintsTheBolAndUnknownBolPrintsNothing() {
       Db.Reset();
       Db.AddShipment("5000401", "Print Co", false, "");
-      Db.Exec("INSERT INTO claim (bol_no, claim_no, vendor_ra) VALUES ('5000401', 'CL-4242', 'RA-9')");
+      Db.Exec("INSERT INTO claim (bol_no, claim_no, vendor_ra) VALUES (@bol, @claim, @ra)", "@bol", "5000401", "@claim", "CL-4242", "@ra", "RA-9");
+      Assert.True(Ui.Wait(() => Run("lpstat", "-o") == ""), "earlier print jobs still queued");
       string[] before = Pdfs();
       new PrintBOL().Print("NO-SUCH-BOL");
       using (frmHistory h = new frmHistory()) {
@@ -87,14 +95,10 @@ namespace EzShip.Tests {
         Ui.Tool(h, "btnReprint").PerformClick();
         h.Close();
       }
-      Assert.True(Ui.Wait(() => Pdfs().Length > before.Length), "no PDF came out");
-      System.Threading.Thread.Sleep(2000);
+      Assert.True(Ui.Wait(() => Pdfs().Length > before.Length && Run("lpstat", "-o") == ""), "no PDF came out");
       string[] added = Pdfs().Except(before).ToArray();
       Assert.Single(added);
-      Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + added[0] + "\" -") {
-        UseShellExecute = false, RedirectStandardOutput = true });
-      string text = p.StandardOutput.ReadToEnd();
-      p.WaitForExit();
+      string text = Run("pdftotext", "\"" + added[0] + "\" -");
       Assert.Contains("5000401", text);
       Assert.Contains("Print Co", text);
       Assert.Contains("CL-4242", text);

@@ -51,15 +51,17 @@ namespace EzShip.Tests {
         Assert.Equal("Acme Returns|9 Mill St|Dover|True|False",
           string.Join("|", ss.fetch("st_name"), ss.fetch("st_addr_1"), ss.fetch("st_city"), ss.tfetch("dg_flag"), ss.tfetch("pick_flag")));
         ss.Close();
-        Assert.Equal(2, Db.Count("SELECT COUNT(*) AS n FROM claim WHERE bol_no = @bol AND vendor_ra = CONCAT('RA-', claim_no)", bol));
-        Assert.Equal(2, Db.Count("SELECT COUNT(*) AS n FROM volume WHERE bol_no = @bol AND length = 12 AND weight IN (20, 32.5)", bol));
+        Assert.Equal(new[] { "C-1|RA-C-1", "C-2|RA-C-2" },
+          Db.Rows("SELECT CONCAT_WS('|', claim_no, vendor_ra) AS r FROM claim WHERE bol_no = @bol ORDER BY claim_no", "@bol", bol));
+        Assert.Equal(new[] { "12|10|8|20", "12|10|8|32.5" },
+          Db.Rows("SELECT CONCAT_WS('|', length, width, height, weight) AS r FROM volume WHERE bol_no = @bol ORDER BY weight", "@bol", bol));
         Assert.Equal("BOL " + bol, Ui.Tool(main, "lblStatus").Text);
         Assert.Equal("", Ui.Find<TextBox>(main, "txtName").Text);
 
         string refusal = null;
         Ui.Modal(() => Ui.Tool(main, "btnShip").PerformClick(), f => f.Text == "Ship", f => { refusal = f.Text; f.Close(); });
         Assert.Equal("Ship", refusal);
-        Assert.Equal(1, Db.Count("SELECT COUNT(*) AS n FROM shipment", bol));
+        Assert.Equal(new[] { bol }, Db.Rows("SELECT bol_no AS r FROM shipment"));
         main.Close();
       }
     }
