@@ -62,6 +62,16 @@ namespace EzShip {
       doc.Dispose();
     }
 
+    // Two column titles over a rule; returns where the first row goes.
+    private int Heading(Canvas c, int y, string left, string right) {
+      c.DrawString(920, y, left);
+      c.DrawString(3360, y, right);
+      c.AddPoint(840, y + 250);
+      c.AddPoint(8400, y + 250);
+      c.DrawLine();
+      return y + 350;
+    }
+
     // Canvas units are 1/15.4 point: a page is about 9200 wide (A4) and 12200 tall (Letter).
     private void doc_PrintPage(object sender, PrintPageEventArgs e) {
       e.Graphics.PageUnit = GraphicsUnit.Point;
@@ -85,28 +95,14 @@ namespace EzShip {
       c.DrawString(4840, 2490, city);
       c.DrawString(920, 3020, "HazMat: " + Global.YesOrNo(hazMat) + "    Pickup: " + Global.YesOrNo(pickup));
 
-      int y = 3420;
-      c.DrawString(920, y, "Claim No.");
-      c.DrawString(3360, y, "Vendor RA");
-      y += 250;
-      c.AddPoint(840, y);
-      c.AddPoint(8400, y);
-      c.DrawLine();
-      y += 100;
+      int y = Heading(c, 3420, "Claim No.", "Vendor RA");
       foreach (Claim cl in claims) {
         c.DrawString(920, y, cl.ClaimNo);
         c.DrawString(3360, y, cl.VendorRA);
         y += 220;
       }
 
-      y += 220;
-      c.DrawString(920, y, "Volume (L x W x H)");
-      c.DrawString(3360, y, "Weight");
-      y += 250;
-      c.AddPoint(840, y);
-      c.AddPoint(8400, y);
-      c.DrawLine();
-      y += 100;
+      y = Heading(c, y + 220, "Volume (L x W x H)", "Weight");
       double total = 0;
       foreach (Volume v in volumes) {
         c.DrawString(920, y, Global.DoubleToString(v.Length, "0.00") + " x " + Global.DoubleToString(v.Width, "0.00")

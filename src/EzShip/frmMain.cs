@@ -45,7 +45,7 @@ namespace EzShip {
     private void btnAddClaim_Click(object sender, EventArgs e) {
       if (txtClaimNo.Text.Trim().Length == 0)
         return;
-      myObject o = new myObject(txtClaimNo.Text + "  RA " + txtVendorRA.Text);
+      myObject o = new myObject(txtClaimNo.Text + " / " + txtVendorRA.Text);
       o.Tag = new Claim(txtClaimNo.Text, txtVendorRA.Text);
       lstClaims.Items.Add(o);
       txtClaimNo.Clear();
