@@ -52,9 +52,9 @@ namespace System.Data.OleDb
             set { command.CommandText = value; }
         }
 
-        public MySqlParameterCollection Parameters
+        public OleDbParameterCollection Parameters
         {
-            get { return command.Parameters; }
+            get { return new OleDbParameterCollection(command.Parameters); }
         }
 
         public OleDbDataReader ExecuteReader()
@@ -70,6 +70,27 @@ namespace System.Data.OleDb
         public void Dispose()
         {
             command.Dispose();
+        }
+    }
+
+    // OLE DB binds ? markers by position, so one name may be added more than once.
+    public class OleDbParameterCollection
+    {
+        private MySqlParameterCollection parameters;
+
+        internal OleDbParameterCollection(MySqlParameterCollection parameters)
+        {
+            this.parameters = parameters;
+        }
+
+        public void AddWithValue(string name, object value)
+        {
+            parameters.Add(new MySqlParameter { Value = value });
+        }
+
+        public void Clear()
+        {
+            parameters.Clear();
         }
     }
 

@@ -57,8 +57,8 @@ namespace EzShip
 			AppSettings app	= new AppSettings();
 			foreach ( System.Windows.Forms.ColumnHeader c in view.Columns)
 			{
-				string s = app.GetKeyDefault( param + j.ToString(), "60");
-				c.Width = Global.ToInt32( s);
+				string s = app.GetKeyDefault( param + j.ToString(), c.DisplayIndex.ToString());
+				c.DisplayIndex = Global.ToInt32( s);
 				j++;
 			}
 		}
@@ -69,7 +69,7 @@ namespace EzShip
 			AppSettings app	= new AppSettings();
 			foreach ( System.Windows.Forms.ColumnHeader c in view.Columns)
 			{
-				app.ChangeKey( param + j.ToString(), c.Width.ToString());
+				app.ChangeKey( param + j.ToString(), c.DisplayIndex.ToString());
 				j++;
 			}
 		}

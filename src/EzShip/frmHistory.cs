@@ -276,6 +276,7 @@ namespace EzShip
                         ss.DoSQL(query);
                     }
                 }
+                f.Dispose();
             }
             ss.Close();
 

@@ -97,12 +97,14 @@ namespace EzShip {
       ss.Add("@pick_email", txtEmail.Text);
       ss.DoSQL("INSERT INTO shipment (bol_no, ship_date, st_name, st_addr_1, st_city, pick_flag, dg_flag, pick_email) "
         + "VALUES (@bol_no, @ship_date, @st_name, @st_addr_1, @st_city, @pick_flag, @dg_flag, @pick_email)");
+      string error = ss.LastError;
       foreach (myObject o in lstClaims.Items) {
         Claim c = (Claim)o.Tag;
         ss.Add("@bol_no", bol);
         ss.Add("@claim_no", c.ClaimNo);
         ss.Add("@vendor_ra", c.VendorRA);
         ss.DoSQL("INSERT INTO claim (bol_no, claim_no, vendor_ra) VALUES (@bol_no, @claim_no, @vendor_ra)");
+        error += ss.LastError;
       }
       foreach (myObject o in lstVolumes.Items) {
         Volume v = (Volume)o.Tag;
@@ -112,10 +114,11 @@ namespace EzShip {
         ss.Add("@height", v.Height);
         ss.Add("@weight", v.Weight);
         ss.DoSQL("INSERT INTO volume (bol_no, length, width, height, weight) VALUES (@bol_no, @length, @width, @height, @weight)");
+        error += ss.LastError;
       }
       ss.Close();
-      if (ss.LastError.Length > 0) {
-        MessageBox.Show(this, ss.LastError, "Ship", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      if (error.Length > 0) {
+        MessageBox.Show(this, error, "Ship", MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
       new PrintBOL().Print(bol);

@@ -93,7 +93,7 @@ internal class Canvas  // class that handles a board (canvas) that we can paint 
         
         // Width and height come from scaled corners, so right must exceed left for a positive
         // size.
-        g.DrawRectangle(fPen,   xS(left), yS(top),
+        g.FillRectangle(fPen.Brush, xS(left), yS(top),
                                 xS(right)-rct.X, yS(bottom)-rct.Y);
 
     }

@@ -103,9 +103,8 @@ namespace NorleRio
 		// floats
 		public int Add( string colName, double f)
 		{
-			// Uses the current culture, so a comma decimal separator would land in the SQL
-			// unquoted.
-			return Add( colName, f.ToString(), false);
+			// Formatted in en-US, so a comma culture cannot put a comma into the SQL.
+			return Add( colName, f.ToString( MyCultureInfo), false);
 		}
 
 		// bools
@@ -151,7 +150,7 @@ namespace NorleRio
 			if (DateTime.Now-dt > TimeSpan.FromDays(3000))
 			   return Add( colName, "null", false); 
 			else  
-			   return Add( colName, dt.ToString(@"yyyy-MM-dd HH:mm:ss"));
+			   return Add( colName, dt.ToString(@"yyyy-MM-dd HH:mm:ss", MyCultureInfo));
 		}
 
 		/// <summary>

@@ -89,6 +89,7 @@ public bool DoSQL(string selectStr) {
 /// <returns>SqlDataReader or null or !select</returns>
 public OleDbDataReader DoSql(string selectStr, bool select, string configString) {
 
+  LastError = "";
   try {
     // Clears any reader left by an earlier call before the command is reused.
     rdrClose(); // if open, when user forgot it... 
@@ -106,9 +107,9 @@ public OleDbDataReader DoSql(string selectStr, bool select, string configString)
 
         foreach (DictionaryEntry value in SQLParams) {
           keyValue = (string)value.Key;
-          int place = HashKeys.IndexOf(keyValue.ToLower());
-          if (place >= 0)
-            HashKeys[place] = value.Key;
+          for (int place = 0; place < HashKeys.Count; place++)
+            if ((string)HashKeys[place] == keyValue.ToLower())
+              HashKeys[place] = value.Key;
         }
       }
 
@@ -123,7 +124,7 @@ public OleDbDataReader DoSql(string selectStr, bool select, string configString)
       if (SQLParams.Count > 0) {
         // Markers are positional, so parameters are added in SQL text order, not in the order Add
         // was called.
-        for (int ind = 0; ind < SQLParams.Count && ind < HashKeys.Count; ind++) {
+        for (int ind = 0; ind < HashKeys.Count; ind++) {
           cmd.Parameters.AddWithValue((string)HashKeys[ind], SQLParams[(string)HashKeys[ind]]);
         }
         // Parameters are used by one execution only and must be added again for the next call.
@@ -139,6 +140,8 @@ public OleDbDataReader DoSql(string selectStr, bool select, string configString)
         rdr = null;
       }
     } //if
+    else
+      SQLParams.Clear(); // dropped as well when no connection could be made
   } catch (Exception ex) {
     // Errors are not rethrown. They are logged if Mess is set, kept in LastError, and null is
     // returned.
@@ -319,7 +322,7 @@ public DateTime dtfetch(string field) {
 public bool dbConnect(string configString) {
 
   // Connects once. Later calls reuse the open connection even if another configString is passed.
-  // Failures are swallowed and the result reports whether it is open.
+  // A failure is kept in LastError, and the next call tries again.
   if (connDb == null) {
     try {
       string connectParams = "";
@@ -340,7 +343,11 @@ public bool dbConnect(string configString) {
       // Close disposes only connections opened here. One given to the constructor stays with the
       // caller.
       closeDBConn = true;
-    } catch {
+    } catch (Exception ex) {
+      LastError = ex.Message;
+      if (connDb != null)
+        connDb.Dispose();
+      connDb = null;
     }
   }
   bool isOpen = false;
@@ -392,7 +399,8 @@ private static string GetConnectionString(string ConnectName)
     if (ConnectName.Length == 0)
       ConnectName = "MobileDataConnectionString";
 
-    // An unknown name throws here. dbConnect catches it and reports the connection as not open.
+    // An unknown name throws here. dbConnect catches it, keeps it in LastError and reports the
+    // connection as not open.
     return System.Configuration.ConfigurationManager.ConnectionStrings[ConnectName].ConnectionString;
 }
 

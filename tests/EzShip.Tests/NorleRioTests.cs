@@ -1,5 +1,9 @@
 using System;
+using System.Configuration;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using NorleRio;
 using Xunit;
 
@@ -22,6 +26,10 @@ namespace EzShip.Tests {
       Assert.True(ss.DoSQL("SELECT @first_name AS a, @first AS b"));
       Assert.Equal("one", ss.fetch("a"));
       Assert.Equal(2, ss.ifetch("b"));
+      ss.Add("@Name", "n");
+      ss.Add("@x", 3);
+      Assert.True(ss.DoSQL("SELECT @Name AS a, @Name AS b, @x AS c"));
+      Assert.Equal("n n 3", ss.fetch("a") + " " + ss.fetch("b") + " " + ss.ifetch("c"));
       ss.Close();
     }
 
@@ -33,11 +41,26 @@ namespace EzShip.Tests {
       Assert.Equal("", ss.fetch("id"));
       Assert.Equal(0, ss.ifetch("id"));
       Assert.Equal(DateTime.MinValue, ss.dtfetch("id"));
+      Assert.True(ss.DoSQL("SELECT 1 AS id"));
+      Assert.Equal("", ss.LastError);
       ss.Close();
+
+      string conn = ConfigurationManager.ConnectionStrings["mainconn"].ConnectionString;
+      SqlStmt retry = new SqlStmt();
+      retry.ConnectionData = conn.Replace("Password=ezship", "Password=wrong");
+      retry.DoSQL("DELETE FROM commands");
+      Assert.NotEqual("", retry.LastError);
+      retry.ConnectionData = conn;
+      retry.Add("@id", 4);
+      Assert.True(retry.DoSQL("SELECT @id AS id"));
+      Assert.Equal(4, retry.ifetch("id"));
+      retry.Close();
     }
 
     [Fact]
     public void SqlHelperBuildsInsertAndUpdateText() {
+      CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+      Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
       SqlHelper h = new SqlHelper();
       string recent = DateTime.Today.AddDays(-2999).ToString("yyyy-MM-dd HH:mm:ss");
       h.Add("name", "O'Neil");
@@ -48,10 +71,23 @@ namespace EzShip.Tests {
       h.Add("sent", DateTime.Today.AddDays(-2999));
       h.Add("flag", true);
       h.Add("ship to", 5);
-      Assert.Equal("INSERT INTO t (name, note, qty, old, sent, flag, \"ship to\") VALUES ('O''Neil', '', null, null, '"
-        + recent + "', 1, 5)", h.BuildInsert("INSERT INTO t"));
+      h.Add("weight", 32.5);
+      Thread.CurrentThread.CurrentCulture = culture;
+      Assert.Equal("INSERT INTO t (name, note, qty, old, sent, flag, \"ship to\", weight) VALUES ('O''Neil', '', null, null, '"
+        + recent + "', 1, 5, 32.5)", h.BuildInsert("INSERT INTO t"));
       Assert.Equal("UPDATE t SET name='O''Neil', note='', qty=null, old=null, sent='" + recent
-        + "', flag=1, \"ship to\"=5 WHERE id = 1", h.BuildCmd("t", false, "WHERE id = 1"));
+        + "', flag=1, \"ship to\"=5, weight=32.5 WHERE id = 1", h.BuildCmd("t", false, "WHERE id = 1"));
+    }
+
+    [Fact]
+    public void CanvasFillsTheRectangleWithThePen() {
+      using (Bitmap b = new Bitmap(20, 20))
+      using (Graphics g = Graphics.FromImage(b)) {
+        Canvas c = new Canvas(g);
+        c.pen = new Pen(Color.Black, 1);
+        c.FillRectScaled(0, 0, 308, 308);
+        Assert.Equal(Color.Black.ToArgb(), b.GetPixel(10, 10).ToArgb());
+      }
     }
 
     [Fact]
