@@ -40,10 +40,12 @@ namespace System.Data.OleDb
     public class OleDbCommand : IDisposable
     {
         private MySqlCommand command;
+        private OleDbParameterCollection parameters;
 
         public OleDbCommand(string commandText, OleDbConnection connection)
         {
             command = new MySqlCommand(commandText, connection.connection);
+            parameters = new OleDbParameterCollection(command.Parameters);
         }
 
         public string CommandText
@@ -54,7 +56,7 @@ namespace System.Data.OleDb
 
         public OleDbParameterCollection Parameters
         {
-            get { return new OleDbParameterCollection(command.Parameters); }
+            get { return parameters; }
         }
 
         public OleDbDataReader ExecuteReader()

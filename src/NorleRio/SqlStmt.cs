@@ -106,9 +106,9 @@ public OleDbDataReader DoSql(string selectStr, bool select, string configString)
         string keyValue = "";
 
         foreach (DictionaryEntry value in SQLParams) {
-          keyValue = (string)value.Key;
+          keyValue = ((string)value.Key).ToLower();
           for (int place = 0; place < HashKeys.Count; place++)
-            if ((string)HashKeys[place] == keyValue.ToLower())
+            if ((string)HashKeys[place] == keyValue)
               HashKeys[place] = value.Key;
         }
       }
