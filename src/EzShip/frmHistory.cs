@@ -19,7 +19,7 @@ namespace EzShip
         private System.Windows.Forms.ColumnHeader colCity;
         private ToolStrip toolStrip;
         private ToolStripButton btnReprint;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton btnPickup;
         private System.Windows.Forms.ColumnHeader colHazMat;
         private ToolStripButton btnSelect;
         public String bol_no;
@@ -49,7 +49,7 @@ namespace EzShip
             this.colCity = new System.Windows.Forms.ColumnHeader();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.btnReprint = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.btnPickup = new System.Windows.Forms.ToolStripButton();
             this.btnSelect = new System.Windows.Forms.ToolStripButton();
             this.toolStrip.SuspendLayout();
             this.SuspendLayout();
@@ -113,7 +113,7 @@ namespace EzShip
             // 
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnReprint,
-            this.toolStripButton1,
+            this.btnPickup,
             this.btnSelect});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
@@ -130,14 +130,14 @@ namespace EzShip
             this.btnReprint.Text = "RePrint";
             this.btnReprint.Click += new System.EventHandler(this.btnReprint_Click);
             // 
-            // toolStripButton1
+            // btnPickup
             // 
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(100, 22);
-            this.toolStripButton1.Text = "Pickup Request";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.btnPickup.Image = ((System.Drawing.Image)(resources.GetObject("btnPickup.Image")));
+            this.btnPickup.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnPickup.Name = "btnPickup";
+            this.btnPickup.Size = new System.Drawing.Size(100, 22);
+            this.btnPickup.Text = "Pickup Request";
+            this.btnPickup.Click += new System.EventHandler(this.btnPickup_Click);
             // 
             // btnSelect
             // 
@@ -224,7 +224,7 @@ namespace EzShip
             set.ChangeKey("HistScreenW", this.Width.ToString());
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void btnPickup_Click(object sender, EventArgs e)
         {
             NorleRio.SqlStmt ss = new NorleRio.SqlStmt("mainconn");
             NorleRio.AppSettings set = new NorleRio.AppSettings();

@@ -41,7 +41,7 @@ namespace EzShip.Tests {
         h.Show();
         Ui.Find<ListView>(h, "lstView").Items[0].Selected = true;
         string email = null;
-        Ui.Modal(() => Ui.Tool(h, "toolStripButton1").PerformClick(), f => f is frmPickup, f => {
+        Ui.Modal(() => Ui.Tool(h, "btnPickup").PerformClick(), f => f is frmPickup, f => {
           frmPickup p = (frmPickup)f;
           email = p.txtEmail.Text;
           p.txtContact.Text = "Pat";
@@ -57,7 +57,7 @@ namespace EzShip.Tests {
           + "DATE(reqdate)) AS r FROM commands"));
 
         string contact = null, early = null;
-        Ui.Modal(() => Ui.Tool(h, "toolStripButton1").PerformClick(), f => f is frmPickup, f => {
+        Ui.Modal(() => Ui.Tool(h, "btnPickup").PerformClick(), f => f is frmPickup, f => {
           frmPickup p = (frmPickup)f;
           contact = p.txtContact.Text;
           early = p.dtpEarly.Value.ToString("HH:mm");
