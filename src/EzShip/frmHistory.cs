@@ -295,8 +295,6 @@ namespace EzShip
 
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            NorleRio.SqlStmt ss = new NorleRio.SqlStmt("mainconn");
-            NorleRio.AppSettings set = new NorleRio.AppSettings();
             if (lstView.SelectedItems.Count > 0)
             {
                 ListViewItem i = lstView.SelectedItems[0];

@@ -43,7 +43,6 @@ namespace EzShip {
               string[] line = all.Split(new char[2] { '\r', '\n' });
               foreach (string y in line) {
                 if (y.Length > 0) {
-                  ListViewItem lvi = new ListViewItem(y);
                   this.listView.Items.Add(y);
                   this.listView.EnsureVisible(this.listView.Items.Count - 1); // scroll down
                   // The status bar shows the newest line only while this form is hidden.

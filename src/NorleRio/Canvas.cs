@@ -86,15 +86,10 @@ internal class Canvas  // class that handles a board (canvas) that we can paint 
 
     public void FillRectScaled(int left, int top, int right, int bottom)
     {
-        RectangleF rct = new RectangleF();        
-        rct.X = xS(left);
-        rct.Y = yS(top);
-
-        
         // Width and height come from scaled corners, so right must exceed left for a positive
         // size.
         g.FillRectangle(fPen.Brush, xS(left), yS(top),
-                                xS(right)-rct.X, yS(bottom)-rct.Y);
+                                xS(right)-xS(left), yS(bottom)-yS(top));
 
     }
 

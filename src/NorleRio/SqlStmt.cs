@@ -125,7 +125,7 @@ public OleDbDataReader DoSql(string selectStr, bool select, string configString)
         // Markers are positional, so parameters are added in SQL text order, not in the order Add
         // was called.
         for (int ind = 0; ind < HashKeys.Count; ind++) {
-          cmd.Parameters.AddWithValue((string)HashKeys[ind], SQLParams[(string)HashKeys[ind]]);
+          cmd.Parameters.AddWithValue((string)HashKeys[ind], SQLParams[HashKeys[ind]]);
         }
         // Parameters are used by one execution only and must be added again for the next call.
         SQLParams.Clear();
