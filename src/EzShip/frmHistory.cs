@@ -242,22 +242,22 @@ namespace EzShip
                 {
                     f.txtEmail.Text = ss.fetch("pick_email");
                     f.dtpReqDate.Value = DateTime.Now.AddDays(1);
-                    String def = set.GetKeyDefault("PickupEarly", "08:00:00");
+                    String def = set.GetKeyDefault(EzShip.Global.PickupEarly, "08:00:00");
                     // ParseExact throws if a stored setting is not in HH:mm:ss form. The parsed
                     // value carries today's date with that time.
                     f.dtpEarly.Value = DateTime.ParseExact(def, "HH:mm:ss", null);
-                    def = set.GetKeyDefault("PickupLatest", "17:00:00");
+                    def = set.GetKeyDefault(EzShip.Global.PickupLatest, "17:00:00");
                     f.dtpLatest.Value = DateTime.ParseExact(def, "HH:mm:ss", null);
-                    f.txtContact.Text = set.GetKeyDefault("PickupContact", "");
-                    f.txtPhone.Text = set.GetKeyDefault("PickupPhone", "");
+                    f.txtContact.Text = set.GetKeyDefault(EzShip.Global.PickupContact, "");
+                    f.txtPhone.Text = set.GetKeyDefault(EzShip.Global.PickupPhone, "");
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         // Settings are saved only on OK, so the next request starts with the
                         // values last accepted.
-                        set.ChangeKey("PickupEarly", f.dtpEarly.Value.ToString("HH:mm:ss"));
-                        set.ChangeKey("PickupLatest", f.dtpLatest.Value.ToString("HH:mm:ss"));
-                        set.ChangeKey("PickupContact", f.txtContact.Text);
-                        set.ChangeKey("PickupPhone", f.txtPhone.Text);
+                        set.ChangeKey(EzShip.Global.PickupEarly, f.dtpEarly.Value.ToString("HH:mm:ss"));
+                        set.ChangeKey(EzShip.Global.PickupLatest, f.dtpLatest.Value.ToString("HH:mm:ss"));
+                        set.ChangeKey(EzShip.Global.PickupContact, f.txtContact.Text);
+                        set.ChangeKey(EzShip.Global.PickupPhone, f.txtPhone.Text);
                         NorleRio.SqlHelper sqh = new NorleRio.SqlHelper();
                         sqh.Add("command", "P");
                         sqh.Add("bol_no", bol);
