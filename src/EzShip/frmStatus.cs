@@ -40,15 +40,15 @@ namespace EzShip {
             string all = rd.ReadToEnd();
             position = StatFile.Position;
             if (all.Length > 0) {
-              string[] line = all.Split(new char[2] { '\r', '\n' });
-              foreach (string y in line) {
-                if (y.Length > 0) {
-                  this.listView.Items.Add(y);
+              string[] lines = all.Split(new char[2] { '\r', '\n' });
+              foreach (string line in lines) {
+                if (line.Length > 0) {
+                  this.listView.Items.Add(line);
                   this.listView.EnsureVisible(this.listView.Items.Count - 1); // scroll down
                   // The status bar shows the newest line only while this form is hidden.
                   // StatusLabel must be set before lines arrive.
                   if (!this.Visible)
-                    this._lblStatus.Text = y;
+                    this._lblStatus.Text = line;
                   else
                     this._lblStatus.Text = "";
                   Application.DoEvents();
@@ -84,7 +84,7 @@ namespace EzShip {
         }
       }
 
-    } //tickMain_tick
+    } //tmrMain_Tick
 
     private void btnHide_Click(object sender, EventArgs e) {
       this.Hide();

@@ -136,7 +136,7 @@ private void iFlush(string msg) {
         Day = (int)DateTime.Now.DayOfWeek + 1;
       // When the day changes, switch files. With OverWrite, the file from the last cycle is
       // deleted before appending.
-      if (this.LDayOfWeek != Day) {
+      if (this.LogDay != Day) {
         this.OpenFile = this.GetDtFileName();
         if (OverWrite && myFile.Exists(OpenFile)) myFile.Delete(OpenFile);
       }
@@ -168,18 +168,18 @@ private void iFlush(string msg) {
   }
 }
 
-private int LDayOfWeek = -1;
+private int LogDay = -1;
 public string GetDtFileName() {
 
   string Extension = Path.GetExtension(fLogFileName);
 
   if (this.FullMonth)
-    LDayOfWeek = DateTime.Now.Day;
+    LogDay = DateTime.Now.Day;
   else
-    LDayOfWeek = (int)DateTime.Now.DayOfWeek + 1;
+    LogDay = (int)DateTime.Now.DayOfWeek + 1;
 
   // Example: Messages.log on a Tuesday without FullMonth gives Messages3.log.
-  return fLogPath + @"\" + Path.GetFileNameWithoutExtension(fLogFileName) + LDayOfWeek + Extension;
+  return fLogPath + @"\" + Path.GetFileNameWithoutExtension(fLogFileName) + LogDay + Extension;
 }
 
 public static string ApplicationPath() {
